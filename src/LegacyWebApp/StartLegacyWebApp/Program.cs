@@ -23,7 +23,10 @@ namespace StartLegacyWebApp
                 legacyLobApp.Start();
                 Console.WriteLine("Starting the Legacy Web App at port " + portStr + " .Press any key to stop the server.");
                 Console.WriteLine("Opening url:" + url);
-                Process.Start(url);
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start("xdg-open", url);
+                else
+                    Process.Start(url);
                 Console.ReadKey();
             }
             else
